@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class GameEffect : MonoBehaviour {
+	
+	public void Hide(){
+		// Needs an Animator on this object.
+		GetComponent<Animator>().SetBool("Show", false);
+	}
+}

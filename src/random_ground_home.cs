@@ -1,0 +1,106 @@
+using UnityEngine;
+
+public class random_ground_home : MonoBehaviour {
+		
+	// Use this for initialization
+	void Start () {
+		
+		i = Random.Range(0,8);
+		
+		ground_control();
+		
+		
+	}
+	
+	
+	// Update is called once per frame
+	void Update () {
+
+
+	}
+	
+	
+	private int i;
+	private void ground_control()
+	{
+		if(i<=1)
+		{
+		Destroy (GameObject.Find("ground2"));
+		Destroy (GameObject.Find("ground3"));
+		Destroy (GameObject.Find("ground4"));
+		Destroy (GameObject.Find("ground5"));
+		Destroy (GameObject.Find("ground6"));
+		Destroy (GameObject.Find("ground8"));
+		}
+		
+		if(i==2)
+		{
+		Destroy (GameObject.Find("ground1"));
+		Destroy (GameObject.Find("ground3"));
+		Destroy (GameObject.Find("ground4"));
+		Destroy (GameObject.Find("ground5"));
+		Destroy (GameObject.Find("ground6"));
+		Destroy (GameObject.Find("ground8"));
+		}
+		
+		if(i==3)
+		{
+		Destroy (GameObject.Find("ground2"));
+		Destroy (GameObject.Find("ground1"));
+		Destroy (GameObject.Find("ground4"));
+		Destroy (GameObject.Find("ground5"));
+		Destroy (GameObject.Find("ground6"));
+		Destroy (GameObject.Find("ground8"));
+		}
+		
+		if(i==4)
+		{
+		Destroy (GameObject.Find("ground2"));
+		Destroy (GameObject.Find("ground1"));
+		Destroy (GameObject.Find("ground3"));
+		Destroy (GameObject.Find("ground5"));
+		Destroy (GameObject.Find("ground6"));
+		Destroy (GameObject.Find("ground8"));
+		}
+				
+		if(i==5)
+		{
+		Destroy (GameObject.Find("ground2"));
+		Destroy (GameObject.Find("ground1"));
+		Destroy (GameObject.Find("ground3"));
+		Destroy (GameObject.Find("ground4"));
+		Destroy (GameObject.Find("ground6"));
+		Destroy (GameObject.Find("ground8"));
+		}
+		
+		if(i==6)
+		{
+		Destroy (GameObject.Find("ground2"));
+		Destroy (GameObject.Find("ground1"));
+		Destroy (GameObject.Find("ground3"));
+		Destroy (GameObject.Find("ground5"));
+		Destroy (GameObject.Find("ground4"));
+		Destroy (GameObject.Find("ground8"));
+		}
+		
+		if(i>=7)
+		{
+		Destroy (GameObject.Find("ground2"));
+		Destroy (GameObject.Find("ground1"));
+		Destroy (GameObject.Find("ground3"));
+		Destroy (GameObject.Find("ground5"));
+		Destroy (GameObject.Find("ground4"));
+		Destroy (GameObject.Find("ground6"));
+			       		
+		GameObject.Find("sun").transform.localScale=new Vector3(0,0,0);
+
+		Destroy (GameObject.Find("rainmod"));
+			
+		if(PlayerPrefs.GetInt("weather")==1)
+		{
+		Destroy (GameObject.Find("snowmod"));
+		}		
+	}
+
+}
+}
