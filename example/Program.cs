@@ -1,0 +1,9 @@
+// The game's start, doing the engine's part: loads SCENE (default home), then plays the commands
+// read from standard input, one a line, until its end or until the game quits (see README).
+using System;
+using UnityEngine;
+
+Scenes.Register();
+Host.Load(args.Length > 0 ? args[0] : "home");
+Host.Frame();
+for (string line; !Host.Quit && (line = Console.ReadLine()) != null;) Player.Do(line);
