@@ -74,6 +74,12 @@ public class ArrowHead : MonoBehaviour {
                 plusScoreEffectAnimator = plusScoreEffectGameObject.GetComponent<Animator>();
             }
 
+            // In Versus, the computer shoots once for each arrow of the player's that lands.
+            if (Application.loadedLevelName == "playai")
+            {
+                tiso_control_panel.nhayscore();
+            }
+
             // The ring is chosen by collider name. plusScore needs six sprites: index 0 for 5
             // points up to 5 for 10. An unknown name scores nothing but still shows the last
             // sprite.

@@ -289,7 +289,7 @@ public class control_level : MonoBehaviour {
 	public void load14()
 	{
 		PlayerPrefs.SetInt("levelnow",14);
-		Application.LoadLevel("play"); 
+		Application.LoadLevel("play2"); 
 		
 	}
 	public void load15()

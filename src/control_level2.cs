@@ -16,6 +16,7 @@ public class control_level2 : MonoBehaviour {
 		setunlock ();
 		setdirect ();
 		setlist ();
+		setmedals ();
 	}
 	void setmedals()
 	{
