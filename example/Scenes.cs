@@ -168,7 +168,7 @@ public static class Scenes
 	static void MedalsPanel(GameObject panel)
 	{
 		panel.AddComponent<AudioSource>();
-		Objs(null, true, "ScorePanel");
+		Obj("ScorePanel", hidden: true);
 		Animators(Obj("MedalsPanel", hidden: true), "bronze_status", "silver_status", "gold_status");
 		foreach (string medal in new[] { "bronze", "silver", "gold" }) Obj(medal + "_result", panel, true, true);
 		Texts(panel, "Score_Text", "txt_bronze", "txt_bronze0", "txt_silver", "txt_silver0", "txt_gold", "txt_gold0");

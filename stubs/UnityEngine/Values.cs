@@ -25,7 +25,6 @@ namespace UnityEngine
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
 		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
-		public override string ToString() => $"({x:0.00}, {y:0.00}, {z:0.00})";
 	}
 
 	public struct Quaternion
@@ -61,7 +60,7 @@ namespace UnityEngine
 		public static float Range(float min, float max) => min + (max - min) * (float)generator.NextDouble();
 	}
 
-	public enum KeyCode { None, Return, Escape, Space }
+	public enum KeyCode { None, Escape }
 	public enum AudioRolloffMode { Logarithmic, Linear, Custom }
 	public enum ForceMode2D { Force, Impulse }
 
