@@ -1,5 +1,5 @@
 // The player's part of the example: turns a typed command into a button press, a tap, a key, an
-// arrow hit or a wait, then runs a frame. It adds no game rule; the scripts keep score.
+// arrow hit or shot, or a wait, then runs a frame. It adds no game rule; the scripts keep score.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -27,8 +27,9 @@ public static class Player
 					break;
 				case "hit": Hit(words[1]); break;
 				case "shoot":
-					GameObject target = Named(words[1]);
-					Send(target, "OnTriggerEnter2D", Shot(target));
+					GameObject[] targets = words.Skip(1).Select(Named).ToArray();
+					Collider2D arrowHead = Shot(targets.FirstOrDefault(t => t != null));
+					foreach (GameObject target in targets) Send(target, "OnTriggerEnter2D", arrowHead);
 					break;
 				case "touch": Send(Named(words[1]), "OnTriggerEnter2D", Collider(Named(words[2]))); break;
 				case "wait":

@@ -101,7 +101,11 @@ public static class Scenes
 		Texts(target, "txt_target", "txt_score");
 		Texts(null, "FruitText", "ScoreGoal");
 		Animators(null, "hetgio_noti", "hetten_noti", "hetbom_noti", "complete_noti");
-		MedalsPanel(Script<control_levelpanel2>("control_levelpanel2").gameObject);
+		Obj("ScorePanel", hidden: true);
+		Obj("MedalsPanel", hidden: true);
+		Objs(null, true, "next_bt", "coin_ko");
+		Obj("result");
+		Texts(null, "thuong_text", "sumtien");
 		Obj("pauseButton");
 		Obj("BGLooper2").AddComponent<Collider2D>();
 		Script<guiScore>("guiScore");
@@ -164,7 +168,7 @@ public static class Scenes
 		Texts(null, "TimeText");
 	}
 
-	/// <summary>The medals panel's objects (control_levelpanel and control_levelpanel2).</summary>
+	/// <summary>control_levelpanel's objects.</summary>
 	static void MedalsPanel(GameObject panel)
 	{
 		panel.AddComponent<AudioSource>();
@@ -189,11 +193,11 @@ public static class Scenes
 		return target;
 	}
 
-	/// <summary>play3's level layout: balloon, rising balloon, fruit, bomb, and a group holding a `no`.</summary>
+	/// <summary>play3's level layout: balloon1 … balloon60, rising balloon, fruit, bomb, and a group holding a `no`.</summary>
 	static GameObject Layout()
 	{
 		GameObject level = Obj("level");
-		Balloon(Obj("balloon", level));
+		for (int i = 1; i <= 60; i++) Balloon(Obj("balloon" + i, level));
 		GameObject[] rising = { Host.Prefab(Rising(null)), Host.Prefab(Rising(null)) };
 		foreach (GameObject r in rising.Append(Rising(level))) r.GetComponent<ballon_move2>().balloon = rising;
 		GameObject fruit = Obj("fruit", level);

@@ -47,6 +47,12 @@ public class ArrowHead : MonoBehaviour {
 		
 		plusScoreEffectSpriteRenderer = plusScoreEffectGameObject.GetComponent<SpriteRenderer>();
 		plusArrowEffectSpriteRenderer = plusArrowEffectGameObject.GetComponent<SpriteRenderer>();
+
+		// In Master there are no rings to spend the arrow, so each arrow shot costs one.
+		if (Application.loadedLevelName == "play3")
+		{
+			ten.truTen();
+		}
 	}
 	
 	void OnCollisionEnter2D (Collision2D col) {

@@ -4,7 +4,7 @@ public class bom_in_level : MonoBehaviour {
 
 	public GameObject bomroi;
 	public AudioClip au_bom;
-	static bool dead;
+	public static bool dead;
 	// Use this for initialization
 	void Awake () {
 		dead=false;

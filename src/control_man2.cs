@@ -17,6 +17,7 @@ public class control_man2 : MonoBehaviour
 	{
 		Time.timeScale = 1;
 		levelnow = PlayerPrefs.GetInt ("levelnow2");
+		bom_in_level.dead = false;
 		setman ();
 	}
 

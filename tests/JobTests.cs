@@ -178,34 +178,20 @@ public class JobTests : Game
 	}
 
 	[Fact]
-	public void Job13_master_round_completes_at_exactly_the_target()
+	public void Job13_master_round_won_by_shooting_exactly_the_target()
 	{
-		Start("play3", ("levelnow2", 42), ("levelfull2", 42));
-		Assert.Equal("STAGE 42", Text("StageText"));
-		Assert.Equal("Achieve the target score with 10 arrows", Text("tutoText"));
-		Assert.Equal("Level 42\nTarget Score: 2", Text("FruitText"));
-		Do("click intro_panel2.begin", "shoot balloon", "shoot fruit", "wait 1");
-		Assert.Equal("2/2", Text("ScoreGoal"));
+		Start("play3", ("levelnow2", 1), ("levelfull2", 1));
+		Assert.Equal("STAGE 1", Text("StageText"));
+		Assert.Equal("Achieve the target score with 5 arrows", Text("tutoText"));
+		Assert.Equal("Level 1\nTarget Score: 6", Text("FruitText"));
+		Do("click intro_panel2.begin", "shoot balloon1 balloon2 balloon3 balloon4 balloon5 balloon6", "wait 1");
+		Assert.Equal("6/6", Text("ScoreGoal"));
+		Assert.Equal("4", Text("ArrowText"));
 		Assert.Equal("on_noti", Anim("complete_noti"));
-		Assert.Equal(43, PlayerPrefs.GetInt("levelfull2"));
+		Assert.Equal(2, PlayerPrefs.GetInt("levelfull2"));
 		Assert.Equal(1, Count("sound au_com"));
 		Assert.Equal(0, Count("sound au_fail"));
 		Do("click control_level_target.goselec2");
-		Assert.Equal("selectlevel2", Application.loadedLevelName);
-	}
-
-	[Fact]
-	public void Job14_master_medals_are_won_at_the_round_end()
-	{
-		Start("play3", ("levelnow2", 2), ("levelfull2", 2));
-		Assert.Equal("10 score", Text("txt_silver0"));
-		Do("click intro_panel2.begin");
-		for (int i = 0; i < 10; i++) Do("click score.addScore");
-		Do("wait 62");
-		Assert.Equal(2, PlayerPrefs.GetInt("medal22"));
-		Assert.Equal(3, PlayerPrefs.GetInt("levelfull2"));
-		Assert.True(Shown("silver_result") && !Shown("gold_result"));
-		Do("click control_levelpanel2.gomenu");
 		Assert.Equal("selectlevel2", Application.loadedLevelName);
 	}
 
@@ -265,7 +251,7 @@ public class JobTests : Game
 		for (int i = 0; i < 4; i++) Do("click guiScore.addScore");
 		Assert.True(Shown("new"));
 		for (int i = 0; i < 6; i++) Do("click guiScore.addScore");
-		for (int i = 0; i < 5; i++) Do("click ten.truTen");
+		for (int i = 0; i < 5; i++) Do("shoot BGLooper2");
 		Assert.Equal(10, PlayerPrefs.GetInt("bestbom"));
 		Assert.Equal("SCORE : 10\nBEST    : 10", Text("BestText"));
 		Assert.True(Shown("bronze") && !Shown("silver"));

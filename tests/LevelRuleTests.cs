@@ -39,34 +39,28 @@ public class LevelRuleTests : Game
 	[InlineData("play2", 60, 85, 90, 95)]
 	[InlineData("play2", 87, 85, 90, 95)]
 	[InlineData("play2", 88, 90, 94, 98)]
-	[InlineData("play3", 1, 4, 5, 6)]
-	[InlineData("play3", 14, 50, 55, 60)]
-	[InlineData("play3", 45, 12, 14, 16)]
 	public void Medal_goals_by_level(string scene, int level, int bronze, int silver, int gold)
 	{
-		Start(scene, ("levelnow", level), ("levelnow2", level));
+		Start(scene, ("levelnow", level));
 		Assert.Equal(new[] { "" + bronze, "" + silver, "" + gold }, new[] { Text("txt_bronze"), Text("txt_silver"), Text("txt_gold") });
 	}
 
-	[Theory]
-	[InlineData("play2", "intro_panel", "levelnow", "medal1", "levelfull", 60, 10)]
-	[InlineData("play3", "intro_panel2", "levelnow2", "medal21", "levelfull2", 4, 5)]
-	public void A_bronze_replay_lowers_neither_medal_nor_progress(string scene, string intro, string levelKey, string medalKey, string fullKey, int bronze, int arrows)
+	[Fact]
+	public void A_bronze_replay_lowers_neither_medal_nor_progress()
 	{
-		Start(scene, (levelKey, 1), (medalKey, 3), (fullKey, 9));
-		Do($"click {intro}.begin");
-		for (int i = 0; i < bronze; i++) Do("click score.addScore");
-		for (int i = 0; i < arrows; i++) Do("click ten.truTen");
+		Start("play2", ("levelnow", 1), ("medal1", 3), ("levelfull", 9));
+		Do("click intro_panel.begin");
+		for (int i = 0; i < 8; i++) Do("hit 5Point-Collider");
+		Do("hit 10Point-Collider", "hit 10Point-Collider");
 		Do("wait 1");
 		Assert.True(Shown("bronze_result"));
-		Assert.Equal(3, PlayerPrefs.GetInt(medalKey));
-		Assert.Equal(9, PlayerPrefs.GetInt(fullKey));
+		Assert.Equal(3, PlayerPrefs.GetInt("medal1"));
+		Assert.Equal(9, PlayerPrefs.GetInt("levelfull"));
 	}
 
 	[Theory]
 	[InlineData("play2", "levelnow", 104, "levelfull", 106, "control_levelpanel", "play2")]
 	[InlineData("play2", "levelnow", 105, "levelfull", 106, "control_levelpanel", "selectlevel")]
-	[InlineData("play3", "levelnow2", 45, "levelfull2", 46, "control_levelpanel2", "selectlevel2")]
 	[InlineData("play3", "levelnow2", 75, "levelfull2", 76, "control_level_target", "selectlevel2")]
 	public void Next_after_the_last_level_goes_to_its_select(string scene, string levelKey, int level, string fullKey, int full, string script, string opened)
 	{
@@ -77,19 +71,20 @@ public class LevelRuleTests : Game
 	}
 
 	[Theory]
-	[InlineData("shoot bomb", 1, "hetbom_noti", 1)]
-	[InlineData("wait 62", 1, "hetgio_noti", 2)]
-	[InlineData("click ten.truTen", 5, "hetten_noti", 2)]
-	public void Master_round_lost_by_bomb_time_or_arrows(string command, int times, string notice, int failSounds)
+	[InlineData("shoot bomb", 1, "hetbom_noti")]
+	[InlineData("wait 62", 1, "hetgio_noti")]
+	[InlineData("shoot BGLooper2", 5, "hetten_noti")]
+	public void Master_round_lost_by_bomb_time_or_arrows(string command, int times, string notice)
 	{
 		Start("play3", ("levelnow2", 1), ("levelfull2", 1));
+		Do("click intro_panel2.begin");
 		for (int i = 0; i < times; i++) Do(command);
 		Do("wait 1");
 		Assert.Equal("on_noti", Anim(notice));
 		Assert.Equal("", Anim("complete_noti"));
 		Assert.True(Shown("control_level_target"));
 		Do("wait 1");
-		Assert.Equal(failSounds, Count("sound au_fail"));
+		Assert.Equal(1, Count("sound au_fail"));
 		Assert.Equal(1, PlayerPrefs.GetInt("levelfull2"));
 	}
 
@@ -97,21 +92,23 @@ public class LevelRuleTests : Game
 	public void Master_round_past_the_target_does_not_complete()
 	{
 		Start("play3", ("levelnow2", 42), ("levelfull2", 42));
-		score._score = 3;
-		Do("wait 1");
+		Do("click intro_panel2.begin", "shoot balloon1 balloon2 balloon3", "wait 1");
+		Assert.Equal("3/2", Text("ScoreGoal"));
 		Assert.Equal("", Anim("complete_noti"));
 		Assert.Equal(42, PlayerPrefs.GetInt("levelfull2"));
 	}
 
-	[Fact]
-	public void Replaying_after_a_bomb_starts_the_round_alive()
+	[Theory]
+	[InlineData("replay")]
+	[InlineData("load_next_level")]
+	public void After_a_bomb_the_next_round_starts_alive_even_without_a_bomb(string button)
 	{
-		Start("play3", ("levelnow2", 1));
-		Do("shoot bomb");
-		Assert.True(bom_in_level.isDead());
-		Do("click control_level_target.replay", "wait 1");
+		Start("play3", ("levelnow2", 10), ("levelfull2", 11));
+		Do("shoot bomb", "wait 1");
+		Do($"click control_level_target.{button}", "wait 1");
 		Assert.False(bom_in_level.isDead());
 		Assert.Equal("", Anim("hetbom_noti"));
+		Assert.Equal(1, Count("sound au_fail"));
 	}
 
 	[Theory]
@@ -136,7 +133,7 @@ public class LevelRuleTests : Game
 	}
 
 	[Theory]
-	[InlineData("balloon", "blast(Clone)", 1)]
+	[InlineData("balloon1", "blast(Clone)", 1)]
 	[InlineData("fruit", "s1(Clone)", 1)]
 	[InlineData("no", "_no(Clone)", 0)]
 	[InlineData("bomb", "bomroi(Clone)", 0)]
@@ -156,7 +153,7 @@ public class LevelRuleTests : Game
 		Start("play3", ("levelnow2", 10), ("levelfull2", 11));
 		Do("click control_level_target.load_next_level", "wait 1.2", "shoot bird_phai(Clone)");
 		Assert.Equal(1, score.returnscore());
-		Assert.Equal(6, ten.returnten());
+		Assert.Equal(5, ten.returnten()); // the shot spends one, the bird gives it back
 		Assert.NotNull(Find("chim_roi(Clone)"));
 		Assert.False(bom_in_level.isDead());
 	}
@@ -181,7 +178,7 @@ public class LevelRuleTests : Game
 	public void Master_record_medals_by_mode(int mode, int bronze, int silver, int gold)
 	{
 		Start("play3", ("levelnow2", 1), ("bommode", mode));
-		for (int i = 0; i < 5; i++) Do("click ten.truTen");
+		for (int i = 0; i < 5; i++) Do("shoot BGLooper2");
 		foreach (var (medal, at) in new[] { ("bronze", bronze), ("silver", silver), ("gold", gold) })
 		{
 			while (guiScore.score < at - 1) guiScore.addScore();
@@ -197,7 +194,7 @@ public class LevelRuleTests : Game
 	{
 		Start("play3", ("levelnow2", 1), ("bommode", 2), ("bestextra", 50));
 		for (int i = 0; i < 3; i++) Do("click guiScore.addScore");
-		for (int i = 0; i < 5; i++) Do("click ten.truTen");
+		for (int i = 0; i < 5; i++) Do("shoot BGLooper2");
 		Assert.Equal(50, PlayerPrefs.GetInt("bestextra"));
 		Assert.Equal("SCORE : 3\nBEST    : 50", Text("BestText"));
 		Assert.False(Shown("new"));
