@@ -1,7 +1,10 @@
 // Stand-in for the Unity engine's player (not Unity itself): the host side that the example and the
-// tests call. It loads scenes from registered builders, runs frames and hands scripts their messages.
+// tests call. It loads scenes from registered builders, runs frames, hands scripts their messages
+// and keeps PlayerPrefs in a file for the example.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using UnityEngine.UI;
@@ -156,7 +159,8 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>The screen: the scene's name, then each visible object with its Text and its Animator's state.</summary>
+		/// <summary>The screen: the scene's name, then each visible object with its Text, its Animator's state,
+		/// its place when not at the origin and its Text's or SpriteRenderer's colour when not white.</summary>
 		public static IEnumerable<string> Screen()
 		{
 			yield return "scene " + Application.loadedLevelName;
@@ -167,9 +171,32 @@ namespace UnityEngine
 				if (text) line += " \"" + text.text.Replace("\n", "\\n") + "\"";
 				string state = g.GetComponent<Animator>()?.ToString();
 				if (!string.IsNullOrEmpty(state)) line += " [" + state + "]";
+				string place = Number(g.transform.position.x) + "," + Number(g.transform.position.y);
+				if (place != "0,0") line += " at " + place;
+				Color? color = text ? text.color : g.GetComponent<SpriteRenderer>()?.color;
+				string rgb = color is Color c ? Hex(c.r) + Hex(c.g) + Hex(c.b) : "FFFFFF";
+				if (rgb != "FFFFFF") line += " #" + rgb;
 				yield return line;
 			}
 		}
+
+		/// <summary>At most two decimals, invariant culture, no "-0".</summary>
+		static string Number(float value) => (Math.Round(value, 2) + 0.0).ToString(CultureInfo.InvariantCulture);
+
+		static string Hex(float channel) => ((int)Math.Round(channel * 255)).ToString("X2");
+
+		/// <summary>Reads PlayerPrefs from a file of KEY=VALUE lines, when it is there.</summary>
+		public static void ReadPrefs(string path)
+		{
+			if (!File.Exists(path)) return;
+			foreach (string line in File.ReadAllLines(path))
+			{
+				int equals = line.LastIndexOf('=');
+				PlayerPrefs.ints[line.Substring(0, equals)] = int.Parse(line.Substring(equals + 1));
+			}
+		}
+
+		public static void WritePrefs(string path) => File.WriteAllLines(path, PlayerPrefs.ints.Select(p => p.Key + "=" + p.Value));
 
 		/// <summary>Active, and no zero scale on it or a parent.</summary>
 		static bool Visible(GameObject g)

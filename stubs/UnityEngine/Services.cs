@@ -15,7 +15,7 @@ namespace UnityEngine
 		public static float timeSinceLevelLoad { get; internal set; }
 	}
 
-	/// <summary>Kept in memory while the program runs.</summary>
+	/// <summary>Kept in memory while the program runs; the example reads and writes them through Host.</summary>
 	public static class PlayerPrefs
 	{
 		internal static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
