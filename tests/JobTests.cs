@@ -1,4 +1,4 @@
-// One test for each of the twenty jobs in GAME.md, played from the scene as the example builds it.
+// One test for each job in GAME.md (job 14 is dropped), played from the scene as the example builds it.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;

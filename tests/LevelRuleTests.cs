@@ -31,17 +31,17 @@ public class LevelRuleTests : Game
 	}
 
 	[Theory]
-	[InlineData("play2", 14, 60, 70, 80)]
-	[InlineData("play2", 15, 70, 80, 90)]
-	[InlineData("play2", 39, 70, 80, 90)]
-	[InlineData("play2", 40, 80, 86, 93)]
-	[InlineData("play2", 59, 80, 86, 93)]
-	[InlineData("play2", 60, 85, 90, 95)]
-	[InlineData("play2", 87, 85, 90, 95)]
-	[InlineData("play2", 88, 90, 94, 98)]
-	public void Medal_goals_by_level(string scene, int level, int bronze, int silver, int gold)
+	[InlineData(14, 60, 70, 80)]
+	[InlineData(15, 70, 80, 90)]
+	[InlineData(39, 70, 80, 90)]
+	[InlineData(40, 80, 86, 93)]
+	[InlineData(59, 80, 86, 93)]
+	[InlineData(60, 85, 90, 95)]
+	[InlineData(87, 85, 90, 95)]
+	[InlineData(88, 90, 94, 98)]
+	public void Challenge_medal_goals_by_level(int level, int bronze, int silver, int gold)
 	{
-		Start(scene, ("levelnow", level));
+		Start("play2", ("levelnow", level));
 		Assert.Equal(new[] { "" + bronze, "" + silver, "" + gold }, new[] { Text("txt_bronze"), Text("txt_silver"), Text("txt_gold") });
 	}
 
