@@ -101,11 +101,7 @@ public static class Scenes
 		Texts(target, "txt_target", "txt_score");
 		Texts(null, "FruitText", "ScoreGoal");
 		Animators(null, "hetgio_noti", "hetten_noti", "hetbom_noti", "complete_noti");
-		Obj("ScorePanel", hidden: true);
-		Obj("MedalsPanel", hidden: true);
-		Objs(null, true, "next_bt", "coin_ko");
-		Obj("result");
-		Texts(null, "thuong_text", "sumtien");
+		Results();
 		Obj("pauseButton");
 		Obj("BGLooper2").AddComponent<Collider2D>();
 		Script<guiScore>("guiScore");
@@ -172,13 +168,20 @@ public static class Scenes
 	static void MedalsPanel(GameObject panel)
 	{
 		panel.AddComponent<AudioSource>();
-		Obj("ScorePanel", hidden: true);
-		Animators(Obj("MedalsPanel", hidden: true), "bronze_status", "silver_status", "gold_status");
+		Animators(Results(), "bronze_status", "silver_status", "gold_status");
 		foreach (string medal in new[] { "bronze", "silver", "gold" }) Obj(medal + "_result", panel, true, true);
 		Texts(panel, "Score_Text", "txt_bronze", "txt_bronze0", "txt_silver", "txt_silver0", "txt_gold", "txt_gold0");
+		Obj("fail_noti", hidden: true);
+	}
+
+	/// <summary>What the intro panels and the round-end panels of play2 and play3 look up; returns MedalsPanel.</summary>
+	static GameObject Results()
+	{
+		Obj("ScorePanel", hidden: true);
 		Texts(null, "thuong_text", "sumtien");
-		Objs(null, true, "next_bt", "fail_noti", "coin_ko");
+		Objs(null, true, "next_bt", "coin_ko");
 		Obj("result");
+		return Obj("MedalsPanel", hidden: true);
 	}
 
 	static GameObject Target(string name)
