@@ -78,7 +78,7 @@ public class control_level_target : MonoBehaviour
 		 GameObject.Find("ScoreGoal").GetComponent<Text>().text = "" + score.returnscore() +
 			"/" + score_Goal ;
 		
-		if(bom_in_level.isDead() || timer.hetGio () || ten.hetTen() )
+		if(bom_in_level.isDead() || timer.hetGio () || (ten.hetTen() && score.returnscore() != score_Goal) )
 		{
 			temp = 1;
 			Invoke ("set_hien",0.3f);

@@ -177,16 +177,20 @@ public class JobTests : Game
 		Assert.Equal(12, PlayerPrefs.GetInt("levelnow2"));
 	}
 
-	[Fact]
-	public void Job13_master_round_won_by_shooting_exactly_the_target()
+	[Theory]
+	[InlineData(0, "4")]
+	[InlineData(4, "0")] // the last arrow reaches the target
+	public void Job13_master_round_won_by_shooting_exactly_the_target(int misses, string arrowsLeft)
 	{
 		Start("play3", ("levelnow2", 1), ("levelfull2", 1));
 		Assert.Equal("STAGE 1", Text("StageText"));
 		Assert.Equal("Achieve the target score with 5 arrows", Text("tutoText"));
 		Assert.Equal("Level 1\nTarget Score: 6", Text("FruitText"));
-		Do("click intro_panel2.begin", "shoot balloon1 balloon2 balloon3 balloon4 balloon5 balloon6", "wait 1");
+		Do("click intro_panel2.begin");
+		for (int i = 0; i < misses; i++) Do("shoot BGLooper2");
+		Do("shoot balloon1 balloon2 balloon3 balloon4 balloon5 balloon6", "wait 1");
 		Assert.Equal("6/6", Text("ScoreGoal"));
-		Assert.Equal("4", Text("ArrowText"));
+		Assert.Equal(arrowsLeft, Text("ArrowText"));
 		Assert.Equal("on_noti", Anim("complete_noti"));
 		Assert.Equal(2, PlayerPrefs.GetInt("levelfull2"));
 		Assert.Equal(1, Count("sound au_com"));
