@@ -20,15 +20,15 @@ public class control_level_target : MonoBehaviour
 		i++;
 	
 	}
-	private AdmobMIRETRA_Interstitial y;
+	private AdmobMIRETRA_Interstitial interstitial;
 	void Start () 
 	{
 		
 	
-		x = (AdmobMIRETRA)GameObject.Find("AdmobMIRETRAObject").GetComponent("AdmobMIRETRA");
-		x.hideBanner();
+		banner = (AdmobMIRETRA)GameObject.Find("AdmobMIRETRAObject").GetComponent("AdmobMIRETRA");
+		banner.hideBanner();
 		
-		y = (AdmobMIRETRA_Interstitial)GameObject.Find ("AdmobMIRETRAInterstitialObject").GetComponent ("AdmobMIRETRA_Interstitial"); 
+		interstitial = (AdmobMIRETRA_Interstitial)GameObject.Find ("AdmobMIRETRAInterstitialObject").GetComponent ("AdmobMIRETRA_Interstitial"); 
 		temp = 0;
 		temp2 = 0;
 		level_now = PlayerPrefs.GetInt("levelnow2");
@@ -44,7 +44,7 @@ public class control_level_target : MonoBehaviour
 	}
 
 
-	private AdmobMIRETRA x;
+	private AdmobMIRETRA banner;
 	
 	
 	public void  load_next_level()
@@ -142,7 +142,7 @@ public class control_level_target : MonoBehaviour
 		
 		if(bom_in_level.isDead() || timer.hetGio () || ten.hetTen() || score.returnscore() == score_Goal)
 		{
-			x.showBanner();
+			banner.showBanner();
 			
 			if(i >= 3)
 			{
@@ -159,7 +159,7 @@ public class control_level_target : MonoBehaviour
 	void showInter ()
 	{
 
-		y.showInterstitial();
+		interstitial.showInterstitial();
 
 	}
 

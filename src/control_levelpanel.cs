@@ -66,16 +66,16 @@ public class control_levelpanel : MonoBehaviour {
 	}
 	
 	
-	AdmobMIRETRA_Interstitial y;
-	AdmobMIRETRA x;
+	AdmobMIRETRA_Interstitial interstitial;
+	AdmobMIRETRA banner;
 	void Start () {
 		
 		
 		// Both ad objects are found by name; if the scene lacks either one, Start throws.
-		x = (AdmobMIRETRA)GameObject.Find("AdmobMIRETRAObject").GetComponent("AdmobMIRETRA");
-		x.hideBanner();
+		banner = (AdmobMIRETRA)GameObject.Find("AdmobMIRETRAObject").GetComponent("AdmobMIRETRA");
+		banner.hideBanner();
 		
-		y = (AdmobMIRETRA_Interstitial)GameObject.Find("AdmobMIRETRAInterstitialObject").GetComponent("AdmobMIRETRA_Interstitial");
+		interstitial = (AdmobMIRETRA_Interstitial)GameObject.Find("AdmobMIRETRAInterstitialObject").GetComponent("AdmobMIRETRA_Interstitial");
 		temp = 0;
 		temp2 =0;
 		
@@ -155,7 +155,7 @@ public class control_levelpanel : MonoBehaviour {
 			}
 		}
 		if(timer.hetGio()||ten.hetTen()||score.returnscore() >= score_Gold){
-			x.showBanner();
+			banner.showBanner();
 
 
 			if(i >= 2){
@@ -167,7 +167,7 @@ public class control_levelpanel : MonoBehaviour {
 	}
 	
 	void showInter(){
-		y.showInterstitial();
+		interstitial.showInterstitial();
 	}
 	
 	public void set_complete(){

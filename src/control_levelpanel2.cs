@@ -71,14 +71,14 @@ public class control_levelpanel2 : MonoBehaviour {
 	}
 	
 	
-	private AdmobMIRETRA_Interstitial y;
+	private AdmobMIRETRA_Interstitial interstitial;
 	void Start () 
 	{
 		
 		
-		x = (AdmobMIRETRA)GameObject.Find("AdmobMIRETRAObject").GetComponent("AdmobMIRETRA");
-		x.hideBanner();
-		y = (AdmobMIRETRA_Interstitial)GameObject.Find ("AdmobMIRETRAInterstitialObject").GetComponent ("AdmobMIRETRA_Interstitial"); 
+		banner = (AdmobMIRETRA)GameObject.Find("AdmobMIRETRAObject").GetComponent("AdmobMIRETRA");
+		banner.hideBanner();
+		interstitial = (AdmobMIRETRA_Interstitial)GameObject.Find ("AdmobMIRETRAInterstitialObject").GetComponent ("AdmobMIRETRA_Interstitial"); 
 		temp = 0;
 		temp2 = 0;
 		level_now = PlayerPrefs.GetInt("levelnow2");
@@ -94,7 +94,7 @@ public class control_levelpanel2 : MonoBehaviour {
 	}
 	
 	
-	private AdmobMIRETRA x;
+	private AdmobMIRETRA banner;
 
 	
 	
@@ -202,7 +202,7 @@ public class control_levelpanel2 : MonoBehaviour {
 		
 		if(timer.hetGio () || ten.hetTen() || score.returnscore() >= score_Gold)
 		{
-			x.showBanner();
+			banner.showBanner();
 			
 			
 			
@@ -217,7 +217,7 @@ public class control_levelpanel2 : MonoBehaviour {
 	
 	void showInter ()
 	{
-		y.showInterstitial();
+		interstitial.showInterstitial();
 	}
 	
 	public void set_complete()

@@ -8,7 +8,7 @@ public class controlpanel : MonoBehaviour {
 	public int temp = 0;
 	public int temp2 = 0;
 	
-	AdmobMIRETRA_Interstitial y;
+	AdmobMIRETRA_Interstitial interstitial;
 	
 	public int tem;
 	public float t;
@@ -30,7 +30,7 @@ public class controlpanel : MonoBehaviour {
 	private static int i = 0;
 	void Start () {
 		
-		y = (AdmobMIRETRA_Interstitial)GameObject.Find("AdmobMIRETRAInterstitialObject").GetComponent("AdmobMIRETRA_Interstitial");
+		interstitial = (AdmobMIRETRA_Interstitial)GameObject.Find("AdmobMIRETRAInterstitialObject").GetComponent("AdmobMIRETRA_Interstitial");
 		best = PlayerPrefs.GetInt("best");
 		temp = 0;
 		temp2 = 0;
@@ -66,7 +66,7 @@ public class controlpanel : MonoBehaviour {
 		}
 	}
 	void show_ads(){
-		y.showInterstitial();
+		interstitial.showInterstitial();
 	}
 
 	void Update () {

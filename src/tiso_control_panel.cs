@@ -15,7 +15,7 @@ public class tiso_control_panel : MonoBehaviour {
 	public int lost;
 	public int draw;
 	
-	AdmobMIRETRA_Interstitial y;
+	AdmobMIRETRA_Interstitial interstitial;
 	public float timeinvoke;
 	static int i=0;
 	void Awake () {
@@ -36,7 +36,7 @@ public class tiso_control_panel : MonoBehaviour {
 				
 		draw = PlayerPrefs.GetInt ("draw");
 		
-		y = (AdmobMIRETRA_Interstitial)GameObject.Find ("AdmobMIRETRAInterstitialObject").GetComponent("AdmobMIRETRA_Interstitial");
+		interstitial = (AdmobMIRETRA_Interstitial)GameObject.Find ("AdmobMIRETRAInterstitialObject").GetComponent("AdmobMIRETRA_Interstitial");
 		au = GetComponent<AudioSource>();
 		gameObject.transform.localScale=new Vector3(0,0,0);
 	}
@@ -128,7 +128,7 @@ public class tiso_control_panel : MonoBehaviour {
 	}
 	
 	void showads () {
-			y.showInterstitial ();
+			interstitial.showInterstitial ();
 	}
 	// Update is called once per frame
 	void Update () {
