@@ -12,12 +12,12 @@ public class control_level_target : MonoBehaviour
 	public AudioClip au_fail,au_com;
 	private AudioSource au;
 	
-	static int i = 2;
+	static int roundsSinceInterstitial = 2;
 	
 	void Awake()
 	{
 
-		i++;
+		roundsSinceInterstitial++;
 	
 	}
 	private AdmobMIRETRA_Interstitial interstitial;
@@ -144,11 +144,11 @@ public class control_level_target : MonoBehaviour
 		{
 			banner.showBanner();
 			
-			if(i >= 3)
+			if(roundsSinceInterstitial >= 3)
 			{
 				
 				Invoke ("showInter",0.5f);
-				i = 0;
+				roundsSinceInterstitial = 0;
 			}
 		}
 

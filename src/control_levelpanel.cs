@@ -8,7 +8,7 @@ public class control_levelpanel : MonoBehaviour {
 	/// interstitial resets it to 0. An ad therefore shows on the first round end, then on every
 	/// second one (0→1 no ad, 1→2 ad).
 	/// </summary>
-	private static int i = 1;
+	private static int roundsSinceInterstitial = 1;
 
 	public int score_Goal;
 	public int score_Silver;
@@ -30,7 +30,7 @@ public class control_levelpanel : MonoBehaviour {
 	
 	void Awake(){
 		temp =0;
-		i+=1;
+		roundsSinceInterstitial+=1;
 	}
 	
 	void medals_status(){
@@ -158,9 +158,9 @@ public class control_levelpanel : MonoBehaviour {
 			banner.showBanner();
 
 
-			if(i >= 2){
+			if(roundsSinceInterstitial >= 2){
 				Invoke("showInter",0.4f);
-				i = 0;
+				roundsSinceInterstitial = 0;
 			}
 
 		}

@@ -14,12 +14,12 @@ public class control_levelpanel2 : MonoBehaviour {
 	public AudioClip au_com,au_suc,au_fail;
 	private AudioSource au;
 
-	static int i = 1;
+	static int roundsSinceInterstitial = 1;
 	
 	void Awake()
 	{
 		temp = 0;
-		i++;
+		roundsSinceInterstitial++;
 	}
 
 	void medals_status()
@@ -206,10 +206,10 @@ public class control_levelpanel2 : MonoBehaviour {
 			
 			
 			
-			if(i >= 2)
+			if(roundsSinceInterstitial >= 2)
 			{
 				Invoke ("showInter",0.4f);
-				i = 0;
+				roundsSinceInterstitial = 0;
 			}
 		}
 	}

@@ -19,7 +19,7 @@ public class controlpanel : MonoBehaviour {
 	
 		
 	void Awake(){
-		i+=1;
+		roundsSinceInterstitial+=1;
 		j=0;
 		newhighscore =0;
 	}
@@ -27,7 +27,7 @@ public class controlpanel : MonoBehaviour {
 	/// Static and starting at 0, so the first Awake makes it 1 and every round end shows an
 	/// interstitial. It is reset to 0, then raised again by the next scene's Awake.
 	/// </summary>
-	private static int i = 0;
+	private static int roundsSinceInterstitial = 0;
 	void Start () {
 		
 		interstitial = (AdmobMIRETRA_Interstitial)GameObject.Find("AdmobMIRETRAInterstitialObject").GetComponent("AdmobMIRETRA_Interstitial");
@@ -77,9 +77,9 @@ public class controlpanel : MonoBehaviour {
 			
 			
 			//goi quang cao o day
-			if(i >= 1){
+			if(roundsSinceInterstitial >= 1){
 				Invoke("show_ads",0.7f);
-				i = 0;
+				roundsSinceInterstitial = 0;
 			}
 			Invoke("showOver",0.7f);
 			

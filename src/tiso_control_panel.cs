@@ -17,9 +17,9 @@ public class tiso_control_panel : MonoBehaviour {
 	
 	AdmobMIRETRA_Interstitial interstitial;
 	public float timeinvoke;
-	static int i=0;
+	static int roundsSinceInterstitial=0;
 	void Awake () {
-		i++;
+		roundsSinceInterstitial++;
 	}
 	
 	
@@ -148,10 +148,10 @@ public class tiso_control_panel : MonoBehaviour {
 		setwintext();
 		
 		Invoke("sethien",0.7f);
-		if(i>=2)
+		if(roundsSinceInterstitial>=2)
 		{
 		Invoke("showads",0.8f);
-		i=0;
+		roundsSinceInterstitial=0;
 		}
 		
 		
