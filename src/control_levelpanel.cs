@@ -190,12 +190,12 @@ public class control_levelpanel : MonoBehaviour {
 	}
 	
 	public void setthuong(){
-		int s = PlayerPrefs.GetInt("sumcoin");
+		int coins = PlayerPrefs.GetInt("sumcoin");
 		// Integer Random.Range excludes the upper bound, so the reward is 3 to 9 coins.
-		int ran = Random.Range(3,10);
-		s= s + ran;
-		PlayerPrefs.SetInt("sumcoin",s);
-		GameObject.Find("thuong_text").GetComponent<Text>().text = "+ " + ran + " coins";
+		int reward = Random.Range(3,10);
+		coins= coins + reward;
+		PlayerPrefs.SetInt("sumcoin",coins);
+		GameObject.Find("thuong_text").GetComponent<Text>().text = "+ " + reward + " coins";
 		GameObject.Find("sumtien").GetComponent<Text>().text = "" + PlayerPrefs.GetInt("sumcoin");
 		GameObject.Find("coin_ko").transform.localScale = new Vector3(1,1,1);
 	}

@@ -241,13 +241,13 @@ public class control_levelpanel2 : MonoBehaviour {
 	
 	public void setthuong()
 	{
-		int tem = PlayerPrefs.GetInt("sumcoin");
-		int tem2 = Random.Range(3,10);
-		tem += tem2;
-		PlayerPrefs.SetInt("sumcoin",tem);
+		int coins = PlayerPrefs.GetInt("sumcoin");
+		int reward = Random.Range(3,10);
+		coins += reward;
+		PlayerPrefs.SetInt("sumcoin",coins);
 		
 		
-		GameObject.Find("thuong_text").GetComponent<Text>().text = "+ " + tem2 + " coins";
+		GameObject.Find("thuong_text").GetComponent<Text>().text = "+ " + reward + " coins";
 		GameObject.Find("sumtien").GetComponent<Text>().text = ""+PlayerPrefs.GetInt("sumcoin");
 		
 		GameObject.Find("coin_ko").transform.localScale = new Vector3(1f,1f,1f);
