@@ -8,7 +8,7 @@ public class CommonUtil
 	}
 	
 	// 오디오 클립을 임의의 좌표에서 플레이시킴
-	public static void PlayOneShotClipAt(AudioClip audioClip, Vector3 postion, float volume)
+	public static void PlayOneShotClipAt(AudioClip audioClip, Vector3 position, float volume)
 	{
 		// Returns early for a null clip or zero volume, so no object is created.
 		if(audioClip == null || volume == 0){
@@ -16,7 +16,7 @@ public class CommonUtil
 		}
         
 		GameObject gameObject = new GameObject("one shot audio");
-        gameObject.transform.position = postion;
+        gameObject.transform.position = position;
         AudioSource source = gameObject.AddComponent<AudioSource>() as AudioSource;
 		source.clip = audioClip;
 		source.volume = volume;

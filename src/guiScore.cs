@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public class guiScore : MonoBehaviour {
 	public static int score = 0;
 	private static int best;
-	GameObject go;
+	GameObject newBadge;
 	public static Text bestText;
 	public int bommode;
 	void Start () {
@@ -15,7 +15,7 @@ public class guiScore : MonoBehaviour {
 		if(bestText == null){
 			bestText = GameObject.Find("BestText").GetComponent<Text>();
 		}
-		go = GameObject.Find("new");
+		newBadge = GameObject.Find("new");
 		score = 0;
 		// bommode 0–4 selects best, bestbom, bestextra, bestgai or besttap; any other value leaves
 		// the static best from the previous round.
@@ -41,7 +41,7 @@ public class guiScore : MonoBehaviour {
 		// Compared with the stored record rather than best, because best rises along with score
 		// and would never be exceeded.
 		if((score> PlayerPrefs.GetInt("best") && bommode ==0) || (score> PlayerPrefs.GetInt("bestbom") && bommode ==1) || (score> PlayerPrefs.GetInt("bestextra") && bommode ==2)  || (score> PlayerPrefs.GetInt("bestgai") && bommode ==3) || (score> PlayerPrefs.GetInt("besttap") && bommode ==4))
-			go.transform.localScale = new Vector3(1,1,1);
+			newBadge.transform.localScale = new Vector3(1,1,1);
 		if(ten.hetTen()){
 			// Written every frame while ten.hetTen() holds. best never drops below the stored
 			// value it started from, so a lower score cannot overwrite the record.

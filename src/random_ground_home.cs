@@ -5,7 +5,7 @@ public class random_ground_home : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		i = Random.Range(0,8);
+		ground = Random.Range(0,8);
 		
 		ground_control();
 		
@@ -20,10 +20,10 @@ public class random_ground_home : MonoBehaviour {
 	}
 	
 	
-	private int i;
+	private int ground;
 	private void ground_control()
 	{
-		if(i<=1)
+		if(ground<=1)
 		{
 		Destroy (GameObject.Find("ground2"));
 		Destroy (GameObject.Find("ground3"));
@@ -33,7 +33,7 @@ public class random_ground_home : MonoBehaviour {
 		Destroy (GameObject.Find("ground8"));
 		}
 		
-		if(i==2)
+		if(ground==2)
 		{
 		Destroy (GameObject.Find("ground1"));
 		Destroy (GameObject.Find("ground3"));
@@ -43,7 +43,7 @@ public class random_ground_home : MonoBehaviour {
 		Destroy (GameObject.Find("ground8"));
 		}
 		
-		if(i==3)
+		if(ground==3)
 		{
 		Destroy (GameObject.Find("ground2"));
 		Destroy (GameObject.Find("ground1"));
@@ -53,7 +53,7 @@ public class random_ground_home : MonoBehaviour {
 		Destroy (GameObject.Find("ground8"));
 		}
 		
-		if(i==4)
+		if(ground==4)
 		{
 		Destroy (GameObject.Find("ground2"));
 		Destroy (GameObject.Find("ground1"));
@@ -63,7 +63,7 @@ public class random_ground_home : MonoBehaviour {
 		Destroy (GameObject.Find("ground8"));
 		}
 				
-		if(i==5)
+		if(ground==5)
 		{
 		Destroy (GameObject.Find("ground2"));
 		Destroy (GameObject.Find("ground1"));
@@ -73,7 +73,7 @@ public class random_ground_home : MonoBehaviour {
 		Destroy (GameObject.Find("ground8"));
 		}
 		
-		if(i==6)
+		if(ground==6)
 		{
 		Destroy (GameObject.Find("ground2"));
 		Destroy (GameObject.Find("ground1"));
@@ -83,7 +83,7 @@ public class random_ground_home : MonoBehaviour {
 		Destroy (GameObject.Find("ground8"));
 		}
 		
-		if(i>=7)
+		if(ground>=7)
 		{
 		Destroy (GameObject.Find("ground2"));
 		Destroy (GameObject.Find("ground1"));

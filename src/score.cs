@@ -6,8 +6,8 @@ public class score : MonoBehaviour {
 	public static int _score;
 	public static Text scoreText = null;
 	private static int best;
-	private int i;
-	private int l;
+	private int newBestShown;
+	private int classic;
 	// Use this for initialization
 	void Start () {
 		
@@ -19,7 +19,7 @@ public class score : MonoBehaviour {
 			
 			if(Application.loadedLevelName=="play")
 			{
-				l=1;
+				classic=1;
 			}
 		
 		}
@@ -32,10 +32,10 @@ public class score : MonoBehaviour {
 	void Update () {
 		scoreText.text = "" + _score;		
 		
-		if(_score>best && i==0 && l==1)
+		if(_score>best && newBestShown==0 && classic==1)
 		{
 		GameObject.Find("new_update").GetComponent<Animator>().SetTrigger("newupdate");
-		i=1;
+		newBestShown=1;
 		}
 	}
 
