@@ -75,6 +75,6 @@ public class Toast {
 	public static void showText(string message, int duration){
 		// Only the Java constructor runs, with the message and duration; the object is not used
 		// afterwards.
-		AndroidJavaObject activity = new AndroidJavaObject("admob.admob",message,duration);
+		new AndroidJavaObject("admob.admob",message,duration);
 	}
 }

@@ -17,7 +17,7 @@ public class CommonUtil
         
 		GameObject gameObject = new GameObject("one shot audio");
         gameObject.transform.position = position;
-        AudioSource source = gameObject.AddComponent<AudioSource>() as AudioSource;
+        AudioSource source = gameObject.AddComponent<AudioSource>();
 		source.clip = audioClip;
 		source.volume = volume;
 		source.loop = false;

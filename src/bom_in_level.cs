@@ -33,9 +33,7 @@ public class bom_in_level : MonoBehaviour {
 		}
 	public static bool isDead()
 	{
-		bool b = true;
-		if (dead==b) return true;
-		else return false;
+		return dead;
 	}
         
   

@@ -28,7 +28,7 @@ public class chim_in : MonoBehaviour {
 		Instantiate(long_roi,collider.gameObject.transform.position, collider.gameObject.transform.localRotation);
 		Instantiate(long_roi2,collider.gameObject.transform.position, collider.gameObject.transform.localRotation);
 		GameObject chimroi = Instantiate(chim_roi,gameObject.transform.position,Quaternion.identity) as GameObject;
-		chimroi.rigidbody2D.AddForce(new Vector2((float) Random.Range(-2,2), (float)Random.Range(4,6)),ForceMode2D.Impulse);
+		chimroi.rigidbody2D.AddForce(new Vector2(Random.Range(-2,2), Random.Range(4,6)),ForceMode2D.Impulse);
 		Destroy (gameObject);
 		}
 		
